@@ -1,4 +1,5 @@
 using EvriVio.FontInstaller.Utils;
+using EvriVio.InteractionForElectron.Utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -83,7 +84,7 @@ namespace EvriVio.FontInstaller.Service
             Add(Json, "version", localVersion);
             Add(Json, "alias_version", alias_version);
             Add(Json, "system", "Windows");
-            Add(Json, "SystemVersion", HardwareVersion.GetSystemVersion());
+            Add(Json, "SystemVersion", HardwareVersion.GetSystemVersion(null));
             Add(Json, "mac", mac);
             Add(Json, "platform", "zj_windows");
             Add(Json, "source_type", sourceType);
@@ -179,7 +180,7 @@ namespace EvriVio.FontInstaller.Service
                     tag,
                     token = bugToWeb.Token,
                     version = AppPackageConfig.GetAppVersion(),
-                    systemVersion = HardwareVersion.GetSystemVersion(),
+                    systemVersion = HardwareVersion.GetSystemVersion(null),
                     replaceSoftName = bugToWeb.ReplaceSoftName,
                     replaceSoftVersion = bugToWeb.ReplaceSoftVersion,
                     exceptionMessage = bugToWeb.ExceptionMessage,

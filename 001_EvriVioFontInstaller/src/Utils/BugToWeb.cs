@@ -1,3 +1,4 @@
+using EvriVio.InteractionForElectron.Utils;
 using Microsoft.Win32;
 using System;
 

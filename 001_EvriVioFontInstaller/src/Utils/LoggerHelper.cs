@@ -79,7 +79,7 @@ namespace EvriVio.FontInstaller.Utils
 
                    // Waits in one-second steps with no limit, so a file held open indefinitely
                    // blocks this task forever.
-                   while (ValnoNix.IsFileInUse(filePath))
+                   while (EvriVio.InteractionForElectron.Utils.LocalTemp.IsFileInUse(filePath))
                    {
                        Thread.Sleep(1000);
                    }

@@ -2,7 +2,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using EvriVio.InteractionForElectron.Utils;
 using System;
 using System.Runtime.InteropServices;
-using Microsoft.Office.Core;
 
 namespace EvriVio.InteractionForElectron.Intraction
 {

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Management;
+using EvriVio.FontInstaller.Utils;
 
 namespace EvriVio.InteractionForElectron.Utils
 {
@@ -113,6 +114,24 @@ namespace EvriVio.InteractionForElectron.Utils
             catch (Exception er)
             {
                 Log.i("GetSystemVersion err:" + er);
+                return "unknow";
+            }
+        }
+        /// <summary>
+        /// 获取物理内存总量（字节）
+        /// </summary>
+        public static string GetTotalPhysicalMemory()
+        {
+            Log.i("GetTotalPhysicalMemory 1");
+            try
+            {
+                var total = (from x in new ManagementObjectSearcher("SELECT TotalPhysicalMemory FROM Win32_ComputerSystem").Get().Cast<ManagementObject>() select x.GetPropertyValue("TotalPhysicalMemory")).FirstOrDefault();
+                Log.i("GetTotalPhysicalMemory 2" + total);
+                return total != null ? total.ToString() : "";
+            }
+            catch (Exception er)
+            {
+                Log.i("GetTotalPhysicalMemory err:" + er);
                 return "unknow";
             }
         }

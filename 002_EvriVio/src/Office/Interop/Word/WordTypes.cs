@@ -44,3 +44,18 @@ public interface _Font
     [DispId(142)]
     string Name { [DispId(142)] get; [DispId(142)] set; }
 }
+
+/// <summary>
+/// The interface a running instance is cast to; it adds nothing to _Application.
+/// </summary>
+[Guid("00020970-0000-0000-C000-000000000046")]
+[InterfaceType(2)]
+public interface Application : _Application
+{
+}
+
+[Guid("00020952-0000-0000-C000-000000000046")]
+[InterfaceType(2)]
+public interface Font : _Font
+{
+}

@@ -105,6 +105,14 @@ namespace EvriVio.InteractionForElectron.Intraction.Illustrator
         Document Open(string File, object DocumentColorSpace, object Options);
     }
     /// <summary>
+    /// The interface a running instance is cast to; it adds nothing to _Application.
+    /// </summary>
+    [Guid("95CD20AA-AD72-11D3-B086-0010A4F5C335")]
+    [InterfaceType((short)2)]
+    public interface Application : _Application
+    {
+    }
+    /// <summary>
     /// Only the members this bridge uses are declared; the Guid and DispIds must still match the
     /// running host's type library or calls fail at run time.
     /// </summary>

@@ -197,3 +197,21 @@ public interface _Slide
     [DispId(2003)]
     Shapes Shapes { [DispId(2003)][return: ComAliasName("PowerPoint.Shapes")] get; }
 }
+
+/// <summary>
+/// CoClass lets "new Application()" compile against ApplicationClass; the Guid matches
+/// _Application.
+/// </summary>
+[InterfaceType(2)]
+[CoClass(typeof(ApplicationClass))]
+[Guid("91493442-5A91-11CF-8700-00AA0060263B")]
+public interface Application : _Application
+{
+}
+
+[InterfaceType(2)]
+[CoClass(typeof(SlideClass))]
+[Guid("9149346A-5A91-11CF-8700-00AA0060263B")]
+public interface Slide : _Slide
+{
+}
