@@ -116,6 +116,26 @@ namespace EvriVio.FontInstaller.Utils
             }
         }
 
+        /// <summary>
+        /// The program's full path from its App Paths entry (the key's default value), or an
+        /// empty string when it has none.
+        /// </summary>
+        internal static string GetDesignSoftwarePath(string exeName)
+        {
+            try
+            {
+                using (var key = Registry.LocalMachine.OpenSubKey(designSoftwarePath + "\\" + exeName))
+                {
+                    object path = key == null ? null : key.GetValue("");
+                    return path == null ? "" : path.ToString();
+                }
+            }
+            catch
+            {
+                return "";
+            }
+        }
+
         internal static string GetWindowsMachineGuid()
         {
             try

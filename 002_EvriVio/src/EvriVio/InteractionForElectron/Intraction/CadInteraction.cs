@@ -135,7 +135,7 @@ namespace EvriVio.InteractionForElectron.Intraction
         /// 释放对象
         /// </summary>
         /// <param name="_application"></param>
-        static void Release(object _application)
+        internal static void Release(object _application)
         {
             try
             {

@@ -107,6 +107,19 @@ namespace EvriVio.InteractionForElectron.Intraction
 
             string token = Guid.NewGuid().ToString();
             string resultPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log.txt");
+            try
+            {
+                string idscriptPath = InputIdScript(fontEngName, token, resultPath);
+                var app = (InDesign._Application)Activator.CreateInstance(Type.GetTypeFromProgID("InDesign.Application"));
+                app.DoScript(idscriptPath, InDesign.idScriptLanguage.idJavascript);
+                // The script writes only on failure: a message behind this run's token.
+                if (File.Exists(resultPath) && File.ReadAllText(resultPath).StartsWith(token + " "))
+                    return "Id-" + File.ReadAllText(resultPath).Substring(token.Length + 1);
+            }
+            catch (Exception ex)
+            {
+                return "Id-换字失败，原因：" + ex.ToString();
+            }
             Log.i("FontInteractionWithIdScript  end" );
 
             return "Id-Success";
