@@ -99,9 +99,10 @@ namespace EvriVio.FontInstaller.Service
 
         private static void Add(JObject jObject, string key, string value)
         {
-            if (jObject.ContainsKey(key))
+            // An empty value counts as missing, so the report's empty token takes the stored one.
+            if (jObject.ContainsKey(key) && !string.IsNullOrEmpty(jObject[key].ToString()))
                 return;
-            jObject.Add(key, value);
+            jObject[key] = value;
         }
 
         /// <summary>

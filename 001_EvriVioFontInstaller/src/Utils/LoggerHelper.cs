@@ -40,9 +40,8 @@ namespace EvriVio.FontInstaller.Utils
         {
             try
             {
-                // The token is sent empty and userToken is not passed on, so the report never
-                // carries it.
-                var task = new BugToWeb("", errorMsg, error_tag, module, errorLevel, request_content, "", "","");
+                // An empty userToken is filled from the stored user token when the report is sent.
+                var task = new BugToWeb(userToken, errorMsg, error_tag, module, errorLevel, request_content, "", "","");
                 WaitCallback asynLogUpload = (w) =>
                 {
                     Proxy.BugFeedback(task);
