@@ -113,8 +113,9 @@ namespace EvriVio.InteractionForElectron.Intraction
                 var app = (InDesign._Application)Activator.CreateInstance(Type.GetTypeFromProgID("InDesign.Application"));
                 app.DoScript(idscriptPath, InDesign.idScriptLanguage.idJavascript);
                 // The script writes only on failure: a message behind this run's token.
-                if (File.Exists(resultPath) && File.ReadAllText(resultPath).StartsWith(token + " "))
-                    return "Id-" + File.ReadAllText(resultPath).Substring(token.Length + 1);
+                string result = File.Exists(resultPath) ? File.ReadAllText(resultPath) : "";
+                if (result.StartsWith(token + " "))
+                    return "Id-" + result.Substring(token.Length + 1);
             }
             catch (Exception ex)
             {
