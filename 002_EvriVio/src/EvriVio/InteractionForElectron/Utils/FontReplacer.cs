@@ -127,7 +127,7 @@ namespace EvriVio.InteractionForElectron.Utils
                     File.Copy(fontPath, target, true);
 
                 Dictionary<int, string[]> names = ReadFontNames(target);
-                string fullName = names != null ? FirstNotEmpty(Name(names, 4, 0), Name(names, 4, 1)) : "";
+                string fullName = FirstNotEmpty(Name(names, 4, 0), Name(names, 4, 1));
                 if (string.IsNullOrEmpty(fullName))
                     fullName = Path.GetFileNameWithoutExtension(fileName);
                 using (RegistryKey key = Registry.LocalMachine.CreateSubKey(fontsRegistryPath))
