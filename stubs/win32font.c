@@ -8,15 +8,20 @@
  * in a .ttc header, 0 for a missing file or one that is not a font) and remembers it once per
  * add; a remove succeeds only for a file added before and not yet removed. The broadcast has no
  * windows to reach and returns success. The window queries get no stand-in.
+ *
+ * On Windows a font added with AddFontResource stays in the session's font table after the
+ * process that added it has ended, until RemoveFontResource takes it out. So the table here is
+ * not kept in memory but in a file in the temp folder ($TMPDIR, else /tmp),
+ * evrivio-win32font-table, one added path a line, which every process of this machine's session
+ * reads and rewrites under an flock so that two processes at once lose no entry.
  */
-#include <pthread.h>
+#include <fcntl.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
-
-static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
-static char **added;
-static int added_count, added_capacity;
+#include <sys/file.h>
+#include <sys/stat.h>
+#include <unistd.h>
 
 static int fonts_in_file(const char *path)
 {
@@ -36,36 +41,62 @@ static int fonts_in_file(const char *path)
     return 0;
 }
 
+/* The table file, open and locked against every other process and thread; -1 when it can't be. */
+static int open_table(void)
+{
+    const char *dir = getenv("TMPDIR");
+    char path[4096];
+    int table;
+    snprintf(path, sizeof path, "%s/evrivio-win32font-table", dir != NULL && *dir != '\0' ? dir : "/tmp");
+    table = open(path, O_RDWR | O_CREAT, 0666);
+    if (table >= 0 && flock(table, LOCK_EX) != 0) {
+        close(table);
+        return -1;
+    }
+    return table;
+}
+
 int AddFontResource(const char *path)
 {
-    int fonts = path == NULL ? 0 : fonts_in_file(path);
-    if (fonts == 0)
+    int fonts = path == NULL ? 0 : fonts_in_file(path), table;
+    size_t length;
+    char *line;
+    if (fonts == 0 || (table = open_table()) < 0)
         return 0;
-    pthread_mutex_lock(&lock);
-    if (added_count == added_capacity) {
-        added_capacity = added_capacity == 0 ? 16 : added_capacity * 2;
-        added = realloc(added, added_capacity * sizeof *added);
-    }
-    added[added_count++] = strdup(path);
-    pthread_mutex_unlock(&lock);
+    length = strlen(path);
+    line = malloc(length + 1);
+    memcpy(line, path, length);
+    line[length] = '\n';
+    if (lseek(table, 0, SEEK_END) < 0 || write(table, line, length + 1) != (ssize_t)(length + 1))
+        fonts = 0;
+    free(line);
+    close(table);
     return fonts;
 }
 
 int RemoveFontResource(const char *path)
 {
-    int i, removed = 0;
-    if (path == NULL)
+    int table, removed = 0;
+    struct stat status;
+    size_t size, length, start, line_end, stop;
+    char *lines, *newline;
+    if (path == NULL || (table = open_table()) < 0)
         return 0;
-    pthread_mutex_lock(&lock);
-    for (i = 0; i < added_count; i++) {
-        if (strcmp(added[i], path) == 0) {
-            free(added[i]);
-            added[i] = added[--added_count];
-            removed = 1;
-            break;
+    if (fstat(table, &status) == 0 && (lines = malloc(status.st_size + 1)) != NULL) {
+        size = pread(table, lines, status.st_size, 0) == status.st_size ? (size_t)status.st_size : 0;
+        length = strlen(path);
+        for (start = 0; start < size && !removed; start = stop) {
+            newline = memchr(lines + start, '\n', size - start);
+            line_end = newline == NULL ? size : (size_t)(newline - lines);
+            stop = newline == NULL ? size : line_end + 1;
+            if (line_end - start == length && memcmp(lines + start, path, length) == 0) {
+                removed = pwrite(table, lines + stop, size - stop, start) == (ssize_t)(size - stop)
+                    && ftruncate(table, size - (stop - start)) == 0;
+            }
         }
+        free(lines);
     }
-    pthread_mutex_unlock(&lock);
+    close(table);
     return removed;
 }
 
