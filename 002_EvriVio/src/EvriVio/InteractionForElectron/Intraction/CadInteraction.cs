@@ -144,6 +144,26 @@ namespace EvriVio.InteractionForElectron.Intraction
             }
             catch { }
         }
+        /// <summary>
+        /// The running instance of progId, else a new one; started tells whether this call
+        /// started it, so that the caller quits only an instance it owns.
+        /// </summary>
+        internal static T AttachOrStart<T>(string progId, out bool started) where T : class
+        {
+            T app = null;
+            try
+            {
+                app = (T)Marshal.GetActiveObject(progId);
+            }
+            catch (Exception e1)
+            {
+                Log.i("忽略error1=" + e1.ToString());
+            }
+            started = app == null;
+            if (started)
+                app = (T)Activator.CreateInstance(Type.GetTypeFromProgID(progId));
+            return app;
+        }
         //替换方圆字体字符串
         static string GetNewTextString(String textString, string fontName)
         {

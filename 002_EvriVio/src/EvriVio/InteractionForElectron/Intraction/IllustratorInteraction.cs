@@ -77,20 +77,8 @@ namespace EvriVio.InteractionForElectron.Intraction
             string result = "OK";
             try
             {
-                var quitApp = false;
-                try
-                {
-                    app = (Illustrator.Application)Marshal.GetActiveObject("Illustrator.Application");
-                }
-                catch (Exception e1)
-                {
-                    Log.i("忽略error1=" + e1.ToString());
-                }
-                if (app == null)
-                {
-                    quitApp = true;
-                    app = (Illustrator.Application)Activator.CreateInstance(Type.GetTypeFromProgID("Illustrator.Application"));
-                }
+                bool quitApp;
+                app = CadInteraction.AttachOrStart<Illustrator.Application>("Illustrator.Application", out quitApp);
                 app.UserInteractionLevel = Illustrator.AiUserInteractionLevel.aiDontDisplayAlerts;
                 document = app.Open(args.docPath, Type.Missing, Type.Missing);
                 var frames = document.TextFrames;

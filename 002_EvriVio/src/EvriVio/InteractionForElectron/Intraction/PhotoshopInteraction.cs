@@ -64,20 +64,8 @@ namespace EvriVio.InteractionForElectron.Intraction
             string result = "OK";
             try
             {
-                var quitApp = false;
-                try
-                {
-                    app = (Photoshop._Application)Marshal.GetActiveObject("Photoshop.Application");
-                }
-                catch (Exception e1)
-                {
-                    Log.i("忽略error1=" + e1.ToString());
-                }
-                if (app == null)
-                {
-                    quitApp = true;
-                    app = (Photoshop._Application)Activator.CreateInstance(Type.GetTypeFromProgID("Photoshop.Application"));
-                }
+                bool quitApp;
+                app = CadInteraction.AttachOrStart<Photoshop._Application>("Photoshop.Application", out quitApp);
                 app.DisplayDialogs = Photoshop.PsDialogModes.psDisplayNoDialogs;
                 document = app.Open(args.docPath, Type.Missing, Type.Missing);
                 var layers = document.ArtLayers;
