@@ -59,17 +59,10 @@ static int open_table(void)
 int AddFontResource(const char *path)
 {
     int fonts = path == NULL ? 0 : fonts_in_file(path), table;
-    size_t length;
-    char *line;
     if (fonts == 0 || (table = open_table()) < 0)
         return 0;
-    length = strlen(path);
-    line = malloc(length + 1);
-    memcpy(line, path, length);
-    line[length] = '\n';
-    if (lseek(table, 0, SEEK_END) < 0 || write(table, line, length + 1) != (ssize_t)(length + 1))
+    if (lseek(table, 0, SEEK_END) < 0 || dprintf(table, "%s\n", path) != (int)strlen(path) + 1)
         fonts = 0;
-    free(line);
     close(table);
     return fonts;
 }
