@@ -14,7 +14,7 @@ namespace EvriVio.FontInstaller.Utils
         /// <param name="maxSize"></param>
         /// <returns></returns>
         [DllImport("kernel32.dll")]
-        public static extern int SetProcessWorkingSetSize(IntPtr process, int minSize, int maxSize);
+        public static extern int SetProcessWorkingSetSize(IntPtr process, IntPtr minSize, IntPtr maxSize);
 
         public static void ClearMemory()
         {
@@ -27,7 +27,7 @@ namespace EvriVio.FontInstaller.Utils
             {
                 // Passing -1 for both sizes asks Windows to trim the working set, moving pages out
                 // of RAM; later access may fault them back in.
-                SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, -1, -1);
+                SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, new IntPtr(-1), new IntPtr(-1));
             }
         }
     }

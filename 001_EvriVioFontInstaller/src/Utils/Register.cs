@@ -80,13 +80,15 @@ namespace EvriVio.FontInstaller.Utils
             }
             try
             {
-                var key = Registry.LocalMachine.OpenSubKey(thePath);
-                if (key == null)
-                    return "";
-                object path = key.GetValue("UninstallString");
-                if (path == null)
-                    return "";
-                return Path.GetDirectoryName(path.ToString());
+                using (var key = Registry.LocalMachine.OpenSubKey(thePath))
+                {
+                    if (key == null)
+                        return "";
+                    object path = key.GetValue("UninstallString");
+                    if (path == null)
+                        return "";
+                    return Path.GetDirectoryName(path.ToString());
+                }
             }
             catch (System.Exception ex)
             {
@@ -99,15 +101,19 @@ namespace EvriVio.FontInstaller.Utils
         {
             try
             {
-                RegistryKey rk2 = Registry.CurrentUser.CreateSubKey(bootupPath);
-                if (rk2.GetValue(webbasekey) != null)
-                    rk2.DeleteValue(webbasekey);
-
-                RegistryKey rk = Registry.CurrentUser.CreateSubKey(bootupPathForWin10);
-                if (rk != null)
+                using (RegistryKey rk2 = Registry.CurrentUser.CreateSubKey(bootupPath))
                 {
-                    if (rk.GetValue(webbasekey) != null)
-                        rk.DeleteValue(webbasekey);
+                    if (rk2.GetValue(webbasekey) != null)
+                        rk2.DeleteValue(webbasekey);
+                }
+
+                using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(bootupPathForWin10))
+                {
+                    if (rk != null)
+                    {
+                        if (rk.GetValue(webbasekey) != null)
+                            rk.DeleteValue(webbasekey);
+                    }
                 }
             }
             catch (System.Exception ex)
@@ -147,12 +153,15 @@ namespace EvriVio.FontInstaller.Utils
                 else
                     keyMachine = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
 
-                var rk = keyMachine.OpenSubKey(uniqueCodePath);
-                var guidValue = rk.GetValue("MachineGuid");
-                if (guidValue != null)
-                    return guidValue.ToString();
-                else
-                    return "";
+                using (keyMachine)
+                using (var rk = keyMachine.OpenSubKey(uniqueCodePath))
+                {
+                    var guidValue = rk.GetValue("MachineGuid");
+                    if (guidValue != null)
+                        return guidValue.ToString();
+                    else
+                        return "";
+                }
             }
             catch
             {

@@ -1483,7 +1483,7 @@ namespace Autodesk.AutoCAD.Interop.Common {
         /// SetFont takes the same five values that GetFont returns. A value read with GetFont can
         /// be passed back to keep the other settings while changing one of them.
         /// </summary>
-        [DispId(16)]
+        [DispId(10)]
         void SetFont([MarshalAs(UnmanagedType.BStr)] [In()] string TypeFace, [MarshalAs(UnmanagedType.VariantBool)] [In()] bool Bold, [MarshalAs(UnmanagedType.VariantBool)] [In()] bool Italic, [In()] int Charset, [In()] int PitchAndFamily);
     }
 

@@ -51,13 +51,13 @@ namespace Autodesk.AutoCAD.Interop
 		void Update();
 
 		/// <summary>
-		/// AddItems takes its argument marshalled as an interface pointer, not a VARIANT.
+		/// AddItems and RemoveItems take their array of entities marshalled as a VARIANT.
 		/// </summary>
 		[DispId(7)]
-		void AddItems([In][MarshalAs(UnmanagedType.Interface)] object pSelSet);
+		void AddItems([In][MarshalAs(UnmanagedType.Struct)] object pSelSet);
 
 		[DispId(8)]
-		void RemoveItems([In][MarshalAs(UnmanagedType.Interface)] object Objects);
+		void RemoveItems([In][MarshalAs(UnmanagedType.Struct)] object Objects);
 
 		[DispId(9)]
 		void Clear();

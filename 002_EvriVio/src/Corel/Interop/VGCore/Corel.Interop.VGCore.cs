@@ -200,12 +200,12 @@ namespace Corel.Interop.VGCore {
     /// </summary>
     [CompilerGenerated()]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("B058005E-9AA4-44FD-9547-4F91EB757AC4")]
     public interface IVGShapeRange : IEnumerable {
         /// <summary>
-        /// No InterfaceType attribute is set, so the runtime treats this interface as dual and
-        /// binds through its vtable. The order of declared members then fixes which slot each call
-        /// reaches, so members must not be added, removed or reordered.
+        /// Like the other interfaces here, this one binds through IDispatch by DispId, so only the
+        /// members that are called need to be declared, in any order.
         /// </summary>
         [DispId(1610743812)]
         int Count {
@@ -236,11 +236,11 @@ namespace Corel.Interop.VGCore {
     /// </summary>
     [CompilerGenerated()]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("B058005F-9AA4-44FD-9547-4F91EB757AC4")]
     public interface IVGShapes : IEnumerable {
         /// <summary>
-        /// No InterfaceType attribute is set here either, so calls go through the vtable. Member
-        /// order determines the slots, so members must not be reordered.
+        /// This one too binds through IDispatch by DispId.
         /// </summary>
         [DispId(1610743812)]
         int Count {

@@ -182,9 +182,9 @@ namespace EvriVio.InteractionForElectron.Intraction
                     Log.i("first=" + first);
                     string second = textString.Substring(index + 3);
                     Log.i("second=" + second);
-                    int index2 = second.IndexOf("|");
-                    // Splicing from the first "|" keeps the code's bold, italic and other flags
-                    // and swaps only the name.
+                    int index2 = second.IndexOfAny(new[] { '|', ';' });
+                    // Splicing from the first "|" (or the ";" that ends a code without flags)
+                    // keeps the code's bold, italic and other flags and swaps only the name.
                     string third = second.Substring(index2);
                     Log.i("third=" + third);
                     textString = first + fontName + third;
@@ -200,7 +200,8 @@ namespace EvriVio.InteractionForElectron.Intraction
                     // Skips the whole "{\F" prefix; the old name begins right after it.
                     string second = textString.Substring(index + 3);
                     Log.i("second=" + second);
-                    int index2 = second.IndexOf("|");
+                    // A font-file code has no flags, so its name ends at the ";".
+                    int index2 = second.IndexOfAny(new[] { '|', ';' });
                     string third = second.Substring(index2);
                     Log.i("third=" + third);
                     textString = first + "f" + fontName + third;

@@ -369,28 +369,32 @@ namespace EvriVio.InteractionForElectron.Intraction
             // a font applied. InsertionPoint appears twice in this list.
             content += "Case \"InsertionPoint\", \"Character\", \"Word\", \"TextStyleRange\", \"Line\", \"Paragraph\", \"TextColumn\", \"Text\", \"Story\", \"InsertionPoint\":" + "\r\n";
             content += "Set myText = myInDesign.Selection.Item(myCounter)" + "\r\n";
+            content += "Do" + "\r\n";
             foreach (var nameItem in names)
             {
                 // On Error Resume Next is set again before each attempt, so one failed name does
                 // not stop the script, and Err.Number reflects this attempt.
                 content += "On Error Resume Next" + "\r\n";
                 content += "myText.appliedFont = \"" + nameItem.Replace("\"", "\"\"") + "\"" + "\r\n";
-                // Exit For leaves the enclosing For as soon as a name is accepted, so later,
-                // looser candidates are never tried after a match.
-                content += "If Err.Number = 0 Then Exit For" + "\r\n";
+                // Exit Do leaves the attempts, not the selection's For, as soon as a name is
+                // accepted, so later, looser candidates are never tried after a match.
+                content += "If Err.Number = 0 Then Exit Do" + "\r\n";
 
             }
+            content += "Loop While False" + "\r\n";
             content += "Case \"TextFrame\":" + "\r\n";
             content += "Set tF = myInDesign.Selection.Item(myCounter)" + "\r\n";
             content += "If tF.paragraphs.Count <> 0 Then" + "\r\n";
             content += "For tfCounter = tF.paragraphs.Count To 1 Step -1" + "\r\n";
+            content += "Do" + "\r\n";
             foreach (var nameItem in names)
             {
                 content += "On Error Resume Next" + "\r\n";
                 content += "tF.paragraphs.Item(tfCounter).appliedFont = \"" + nameItem.Replace("\"", "\"\"") + "\"" + "\r\n";
-                content += "If Err.Number = 0 Then Exit For" + "\r\n";
+                content += "If Err.Number = 0 Then Exit Do" + "\r\n";
 
             }
+            content += "Loop While False" + "\r\n";
 
             content += "Next" + "\r\n";
             content += "End If" + "\r\n";

@@ -53,15 +53,16 @@ namespace EvriVio.InteractionForElectron.Intraction
                 catch (Exception ef)
                 {
                     dynamic objexcelDynamic = objexcel;
-                    if (objexcelDynamic.ActiveWindow == null) return "Ppt-ActiveWindow空";
+                    if (objexcelDynamic.ActiveWindow == null) { Marshal.ReleaseComObject(objexcel); return "Ppt-ActiveWindow空"; }
                     if (objexcelDynamic.ActiveWindow.Selection == null)
                     {
+                        Marshal.ReleaseComObject(objexcel);
                         return "Ppt-Selection空";
                     }
-                    if (objexcelDynamic.ActiveWindow.Selection.TextRange == null) return "Ppt-TextRange空";
-                    // Assigning the dynamic result to the typed Font interface means the following
-                    // property sets go through the interop type.
-                    Microsoft.Office.Interop.PowerPoint.Font textRangeFont = objexcelDynamic.ActiveWindow.Selection.TextRange.Font;
+                    if (objexcelDynamic.ActiveWindow.Selection.TextRange == null) { Marshal.ReleaseComObject(objexcel); return "Ppt-TextRange空"; }
+                    // The font stays dynamic, so the following property sets are late-bound too;
+                    // the typed Font interface would fail the same way as the Application cast.
+                    dynamic textRangeFont = objexcelDynamic.ActiveWindow.Selection.TextRange.Font;
                     textRangeFont.Name = fontname;
                     textRangeFont.NameAscii = fontname;
                     textRangeFont.NameFarEast = fontname;
@@ -78,12 +79,13 @@ namespace EvriVio.InteractionForElectron.Intraction
                 }
                 // Each link of the chain is checked so the caller gets a status naming the missing
                 // piece, not an exception.
-                if (objexcelapp.ActiveWindow == null) return "Ppt-ActiveWindow空";
+                if (objexcelapp.ActiveWindow == null) { Marshal.ReleaseComObject(objexcel); return "Ppt-ActiveWindow空"; }
                 if (objexcelapp.ActiveWindow.Selection == null)
                 {
+                    Marshal.ReleaseComObject(objexcel);
                     return "Ppt-Selection空";
                 }
-                if (objexcelapp.ActiveWindow.Selection.TextRange == null) return "Ppt-TextRange空";
+                if (objexcelapp.ActiveWindow.Selection.TextRange == null) { Marshal.ReleaseComObject(objexcel); return "Ppt-TextRange空"; }
                 var textRangeFont2 = objexcelapp.ActiveWindow.Selection.TextRange.Font;
                 // Name, NameAscii and NameFarEast are all set so both Latin and East Asian
                 // characters in the selection take the new font.
@@ -123,11 +125,11 @@ namespace EvriVio.InteractionForElectron.Intraction
             Microsoft.Office.Interop.PowerPoint.Application app = null;
             Microsoft.Office.Interop.PowerPoint.Presentation curPresentation = null;
             string result = "OK";
+            var quitApp = false;
             try
             {
                 var filePath = args.docPath;
                 var replaceFont = args.replaceFont;
-                var quitApp = false;
                 object pptObj = null;
                 String appName = getAppName(args);
                 Log.i("replaceDocFonts start  appName=" + appName);
@@ -222,12 +224,14 @@ namespace EvriVio.InteractionForElectron.Intraction
                                             // Runs(-1, -1) returns every run and is used here only
                                             // for the count. Runs are then fetched one at a time
                                             // with 1-based indexes, because each run can carry a
-                                            // different font.
+                                            // different font. They are walked from the last, so a
+                                            // replaced run that merges with its neighbours shifts
+                                            // no run still to be visited.
                                             var textRangeRuns = textRange.Runs(-1, -1);
                                             if (textRangeRuns != null && textRangeRuns.Count > 0)
                                             {
                                                 Log.i("replaceDocFonts   14");
-                                                for (int i = 1; i <= textRangeRuns.Count; i++)
+                                                for (int i = textRangeRuns.Count; i >= 1; i--)
                                                 {
                                                     // Each run has its own try, so one failing run
                                                     // leaves the rest of the text still processed.
@@ -316,6 +320,15 @@ namespace EvriVio.InteractionForElectron.Intraction
             {
                 result = "Error-字体替换失败，er=" + e.ToString();
                 Log.i("replaceDocFonts er=" + e.ToString());
+                try
+                {
+                    // An instance this method started is quit on failure too.
+                    if (quitApp && app != null) app.Quit();
+                }
+                catch (Exception e1)
+                {
+                    Log.i("忽略error2=" + e1.ToString());
+                }
             }
             // COM references are released on both success and failure. A failure while releasing
             // is only logged, so it cannot change the result.

@@ -53,9 +53,10 @@ namespace EvriVio.InteractionForElectron.Intraction
                     // Late-bound path: the same property names are resolved at run time through
                     // IDispatch.
                     dynamic lateBoundApp = wordApp;
-                    if (lateBoundApp.Selection == null) return "Word-Selection空";
+                    if (lateBoundApp.Selection == null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp); return "Word-Selection空"; }
                     if (lateBoundApp.Selection.Font == null)
                     {
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
                         return "Word-SelectionFont空";
                     }
                     lateBoundApp.Selection.Font.Name = fontname;
@@ -69,9 +70,10 @@ namespace EvriVio.InteractionForElectron.Intraction
                     return "Word-Success";
                 }
                 // A null selection or font is reported rather than dereferenced.
-                if (realWordApp.Selection == null) return "Word-Selection空";
+                if (realWordApp.Selection == null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp); return "Word-Selection空"; }
                 if (realWordApp.Selection.Font == null)
                 {
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
                     return "Word-SelectionFont空";
                 }
                 realWordApp.Selection.Font.Name = fontname;

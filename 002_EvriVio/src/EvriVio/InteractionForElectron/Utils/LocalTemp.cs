@@ -152,9 +152,10 @@ namespace EvriVio.InteractionForElectron.Utils
             if (filess.Count > maxcount)
             {
 
-                // With 9 files, mid is 4 and indexes 8 down to 5 are deleted, leaving 5 files; the
-                // survivors can still exceed maxcount.
-                int mid = filess.Count / 2;
+                // With 9 files, mid is 4 and indexes 8 down to 5 are deleted, leaving 5 files; with
+                // 10, mid is also 4 and indexes 9 down to 5 go. The survivors can still exceed
+                // maxcount.
+                int mid = (filess.Count - 1) / 2;
                 int start = filess.Count - 1;
                 while (start > mid)
                 {

@@ -9,7 +9,7 @@ namespace EvriVio.InteractionForElectron.Utils
     public class MemoryGC
     {
         [DllImport("kernel32.dll", EntryPoint = "SetProcessWorkingSetSize")]
-        public static extern int SetProcessWorkingSetSize(IntPtr process, int minSize, int maxSize);
+        public static extern int SetProcessWorkingSetSize(IntPtr process, IntPtr minSize, IntPtr maxSize);
 
         public static void ClearMemory()
         {
@@ -23,7 +23,7 @@ namespace EvriVio.InteractionForElectron.Utils
                 {
                     // Passing -1 for both sizes asks Windows to page out as much of the working
                     // set as it can; the pages come back on the next access.
-                    SetProcessWorkingSetSize(System.Diagnostics.Process.GetCurrentProcess().Handle, -1, -1);
+                    SetProcessWorkingSetSize(System.Diagnostics.Process.GetCurrentProcess().Handle, new IntPtr(-1), new IntPtr(-1));
                 }
             }
             catch
