@@ -302,33 +302,23 @@ namespace EvriVio.InteractionForElectron.Intraction
                 }
                 curPresentation.Save();
 
-                //先保存再退出，否则本身打开的wps会退出，等待提示保存，导致本方法一直等待
-                Log.i("quitApp=" + quitApp);
-                try
-                {
-                    // Only an instance this method started is quit. An app the user already had
-                    // open is left running.
-                    if (quitApp) app.Quit(); // 退出WPS程序的所有已打开文档
-                }
-                catch (Exception e1)
-                {
-                    Log.i("忽略error2=" + e1.ToString());
-                }
-
             }
             catch (Exception e)
             {
                 result = "Error-字体替换失败，er=" + e.ToString();
                 Log.i("replaceDocFonts er=" + e.ToString());
-                try
-                {
-                    // An instance this method started is quit on failure too.
-                    if (quitApp && app != null) app.Quit();
-                }
-                catch (Exception e1)
-                {
-                    Log.i("忽略error2=" + e1.ToString());
-                }
+            }
+            //先保存再退出，否则本身打开的wps会退出，等待提示保存，导致本方法一直等待
+            Log.i("quitApp=" + quitApp);
+            try
+            {
+                // Only an instance this method started is quit, on success and on failure. An app
+                // the user already had open is left running.
+                if (quitApp) app.Quit(); // 退出WPS程序的所有已打开文档
+            }
+            catch (Exception e1)
+            {
+                Log.i("忽略error2=" + e1.ToString());
             }
             // COM references are released on both success and failure. A failure while releasing
             // is only logged, so it cannot change the result.
