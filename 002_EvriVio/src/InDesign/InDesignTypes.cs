@@ -8,9 +8,9 @@ namespace InDesign
     /// default here changes every call that omits it.
     /// </summary>
     [Guid("ABD4CBB2-0CFE-11D1-801D-0060B03C02E4")]
-    [TypeLibType((short)16)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [System.Reflection.DefaultMember("Name")]
-    [InterfaceType((short)2)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _Application
     {
         /// <summary>

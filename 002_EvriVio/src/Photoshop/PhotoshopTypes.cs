@@ -9,8 +9,8 @@ namespace Photoshop;
 /// ActiveLayer is typed object since it may hold an art layer or a layer set; cast before use.
 /// </summary>
 [Guid("B1ADEFB6-C536-42D6-8A83-397354A769F8")]
-[TypeLibType((short)4224)]
-[InterfaceType((short)2)]
+[TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface Document
 {
     [DispId(1668435058)]
@@ -29,8 +29,8 @@ public interface Document
 /// <summary>
 /// Dispatch interface; DispIds must match the host library, member order does not matter.
 /// </summary>
-[TypeLibType((short)4240)]
-[InterfaceType((short)2)]
+[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 [Guid("5DE90358-4D0B-4FA1-BA3E-C91BBA863F32")]
 public interface _Application
 {
@@ -72,9 +72,9 @@ public interface _Application
 /// <summary>
 /// Indexer key may be a 1-based number or a layer name.
 /// </summary>
-[TypeLibType((short)4096)]
+[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 [Guid("EC6A366C-F901-488D-A2C3-9E2E78B72DC6")]
-[InterfaceType((short)2)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface ArtLayers : IEnumerable
 {
     [DispId(1668183141)]
@@ -85,8 +85,8 @@ public interface ArtLayers : IEnumerable
 }
 
 [Guid("16BE80A3-57B1-4871-83AC-7F844EEEB1CA")]
-[InterfaceType((short)2)]
-[TypeLibType((short)4224)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+[TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 public interface ArtLayer
 {
     /// <summary>
@@ -102,9 +102,9 @@ public interface ArtLayer
     string Name { [DispId(1886282093)] get; [DispId(1886282093)] set; }
 }
 
-[TypeLibType((short)4224)]
+[TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 [Guid("E7A940CD-9AC7-4D76-975D-24D6BA0FDD16")]
-[InterfaceType((short)2)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface TextItem
 {
     /// <summary>

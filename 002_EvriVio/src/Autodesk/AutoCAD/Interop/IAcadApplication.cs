@@ -18,8 +18,8 @@ namespace Autodesk.AutoCAD.Interop
     /// numbers must match the server's type library and must not be renumbered.
     /// </summary>
     [Guid("52EE1CD2-A793-4DEC-9DF9-71CE75881F05")]
-    [TypeLibType(4160)]
-    [InterfaceType(2)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IAcadApplication
     {
         /// <summary>

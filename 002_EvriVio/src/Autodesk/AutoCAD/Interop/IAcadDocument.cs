@@ -9,8 +9,8 @@ namespace Autodesk.AutoCAD.Interop
     /// and gaps in the numbering are expected.
     /// </summary>
     [Guid("C5F0E321-B751-49D5-BAAC-DDC2FA67C6D8")]
-    [TypeLibType(4160)]
-    [InterfaceType(2)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IAcadDocument
     {
         [DispId(1)]

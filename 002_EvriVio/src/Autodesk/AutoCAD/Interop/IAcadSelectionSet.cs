@@ -10,8 +10,8 @@ namespace Autodesk.AutoCAD.Interop
 	/// </summary>
 	[DefaultMember("Item")]
 	[Guid("43820684-2C5B-4682-B644-AD703C70A611")]
-	[TypeLibType(4160)]
-	[InterfaceType(2)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface IAcadSelectionSet
 	{
 		/// <summary>

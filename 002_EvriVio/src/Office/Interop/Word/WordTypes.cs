@@ -9,9 +9,9 @@ namespace Office.Interop.Word;
 /// <summary>
 /// Only Selection is declared; DispId 5 must match the host.
 /// </summary>
-[TypeLibType((short)4304)]
+[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 [DefaultMember("Name")]
-[InterfaceType(2)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 [Guid("00020970-0000-0000-C000-000000000046")]
 public interface _Application
 {
@@ -20,8 +20,8 @@ public interface _Application
 }
 
 [Guid("00020975-0000-0000-C000-000000000046")]
-[TypeLibType((short)4288)]
-[InterfaceType((short)2)]
+[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 [DefaultMember("Text")]
 public interface Selection
 {
@@ -32,8 +32,8 @@ public interface Selection
     Font Font { [DispId(5)][return: ComAliasName("Word.Font")] get; [DispId(5)][param: ComAliasName("Word.Font")] set; }
 }
 
-[InterfaceType(2)]
-[TypeLibType((short)4304)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 [Guid("00020952-0000-0000-C000-000000000046")]
 public interface _Font
 {
@@ -49,13 +49,13 @@ public interface _Font
 /// The interface a running instance is cast to; it adds nothing to _Application.
 /// </summary>
 [Guid("00020970-0000-0000-C000-000000000046")]
-[InterfaceType(2)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface Application : _Application
 {
 }
 
 [Guid("00020952-0000-0000-C000-000000000046")]
-[InterfaceType(2)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface Font : _Font
 {
 }

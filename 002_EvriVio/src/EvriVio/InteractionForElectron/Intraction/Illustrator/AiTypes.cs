@@ -16,8 +16,8 @@ namespace EvriVio.InteractionForElectron.Intraction.Illustrator
     /// match the host exactly while member order and omitted members do not matter.
     /// </summary>
     [Guid("95CD20AA-AD72-11D3-B086-0010A4F5C335")]
-    [InterfaceType((short)2)]
-    [TypeLibType((short)4240)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _Application
     {
         //
@@ -108,7 +108,7 @@ namespace EvriVio.InteractionForElectron.Intraction.Illustrator
     /// The interface a running instance is cast to; it adds nothing to _Application.
     /// </summary>
     [Guid("95CD20AA-AD72-11D3-B086-0010A4F5C335")]
-    [InterfaceType((short)2)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface Application : _Application
     {
     }
@@ -117,8 +117,8 @@ namespace EvriVio.InteractionForElectron.Intraction.Illustrator
     /// running host's type library or calls fail at run time.
     /// </summary>
     [Guid("95CD20D0-AD72-11D3-B086-0010A4F5C335")]
-    [InterfaceType((short)2)]
-    [TypeLibType((short)4096)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface TextRange
     {
         //
@@ -143,8 +143,8 @@ namespace EvriVio.InteractionForElectron.Intraction.Illustrator
     /// needs the pair, not Name alone.
     /// </summary>
     [Guid("95CD20BC-AD72-11D3-B086-0010A4F5C335")]
-    [InterfaceType((short)2)]
-    [TypeLibType((short)4224)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface TextFont
     {
         //
@@ -180,8 +180,8 @@ namespace EvriVio.InteractionForElectron.Intraction.Illustrator
     /// Setting TextFont here changes the font of every character in the owning range.
     /// </summary>
     [Guid("4C78DFCD-7A09-11D4-81A0-00C04F60ECCC")]
-    [InterfaceType((short)2)]
-    [TypeLibType((short)4224)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface CharacterAttributes
     {
         //
@@ -195,8 +195,8 @@ namespace EvriVio.InteractionForElectron.Intraction.Illustrator
     /// adjustment.
     /// </summary>
     [Guid("95CD20EA-AD72-11D3-B086-0010A4F5C335")]
-    [InterfaceType((short)2)]
-    [TypeLibType((short)4096)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface TextFonts : System.Collections.IEnumerable
     {
         //
@@ -215,8 +215,8 @@ namespace EvriVio.InteractionForElectron.Intraction.Illustrator
     /// Close takes object so an optional save-options value can be passed or left missing.
     /// </summary>
     [Guid("95CD20AB-AD72-11D3-B086-0010A4F5C335")]
-    [InterfaceType((short)2)]
-    [TypeLibType((short)4224)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface Document
     {
         //
@@ -242,8 +242,8 @@ namespace EvriVio.InteractionForElectron.Intraction.Illustrator
     /// attribute alone carries the id.
     /// </summary>
     [Guid("F0692236-A49A-474D-9745-715426856760")]
-    [InterfaceType((short)2)]
-    [TypeLibType((short)4224)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface TextFrame
     {
         //
@@ -268,8 +268,8 @@ namespace EvriVio.InteractionForElectron.Intraction.Illustrator
     /// Items are 1-based: loop from 1 to Count inclusive, e.g. Count 3 means indexes 1, 2 and 3.
     /// </summary>
     [Guid("3CC63F1C-EA9C-4636-A16C-63808C42691E")]
-    [InterfaceType((short)2)]
-    [TypeLibType((short)4096)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface TextFrames : System.Collections.IEnumerable
     {
         //

@@ -10,9 +10,9 @@ namespace Microsoft.Office.Interop.PowerPoint;
 /// Dispatch interface with only the members used here; DispIds must match the host's library.
 /// </summary>
 [DefaultMember("Name")]
-[TypeLibType((short)4288)]
+[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 [Guid("91493442-5A91-11CF-8700-00AA0060263B")]
-[InterfaceType((short)2)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface _Application
 {
     [DispId(2004)]
@@ -29,8 +29,8 @@ public interface _Application
 /// Name and Path are separate; join them to get the full file location.
 /// </summary>
 [Guid("9149349D-5A91-11CF-8700-00AA0060263B")]
-[InterfaceType((short)2)]
-[TypeLibType((short)4304)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 public interface _Presentation
 {
     [DispId(2025)]
@@ -43,9 +43,9 @@ public interface _Presentation
 /// <summary>
 /// Count and the 1-based indexer are used together to walk slides.
 /// </summary>
-[TypeLibType((short)4288)]
+[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 [Guid("91493469-5A91-11CF-8700-00AA0060263B")]
-[InterfaceType((short)2)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface Slides : Collection, IEnumerable
 {
     [DispId(11)]

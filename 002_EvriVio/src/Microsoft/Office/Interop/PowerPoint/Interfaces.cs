@@ -12,9 +12,9 @@ namespace Microsoft.Office.Interop.PowerPoint;
 /// Declared with only TextRange; reading it on a shape without text can raise an error from the
 /// host.
 /// </summary>
-[TypeLibType((short)4288)]
+[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 [Guid("91493484-5A91-11CF-8700-00AA0060263B")]
-[InterfaceType(2)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface TextFrame
 {
     [DispId(2004)]
@@ -26,8 +26,8 @@ public interface TextFrame
 /// change to show.
 /// </summary>
 [Guid("91493495-5A91-11CF-8700-00AA0060263B")]
-[TypeLibType((short)4288)]
-[InterfaceType((short)2)]
+[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface Font
 {
     [DispId(2015)]
@@ -50,8 +50,8 @@ public interface Font
 /// Each method takes Start and Length defaulting to -1, which the host reads as the whole range.
 /// </summary>
 [Guid("9149348F-5A91-11CF-8700-00AA0060263B")]
-[InterfaceType((short)2)]
-[TypeLibType((short)4288)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 [DefaultMember("Text")]
 public interface TextRange : Collection, IEnumerable
 {
@@ -86,9 +86,9 @@ public interface TextRange : Collection, IEnumerable
 /// <summary>
 /// Check Type before reading TextFrame, since not every shape kind holds text.
 /// </summary>
-[InterfaceType(2)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 [Guid("91493479-5A91-11CF-8700-00AA0060263B")]
-[TypeLibType((short)4288)]
+[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 public interface Shape
 {
     [DispId(124)]
@@ -101,9 +101,9 @@ public interface Shape
 /// <summary>
 /// The indexer is 1-based, running 1 to Count.
 /// </summary>
-[TypeLibType((short)4288)]
+[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 [Guid("91493475-5A91-11CF-8700-00AA0060263B")]
-[InterfaceType((short)2)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface Shapes : IEnumerable
 {
     [DispId(2)]
@@ -116,12 +116,12 @@ public interface Shapes : IEnumerable
 /// <summary>
 /// Base for collections that share DispId 11 for Count, which derived interfaces redeclare.
 /// </summary>
-[TypeLibType((short)4176)]
-[InterfaceType((short)2)]
+[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 [Guid("91493450-5A91-11CF-8700-00AA0060263B")]
 public interface Collection : IEnumerable
 {
-    [TypeLibFunc((short)1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(10)]
     object _Index(int Index);
 
@@ -134,8 +134,8 @@ public interface Collection : IEnumerable
 /// numbering.
 /// </summary>
 [Guid("91493462-5A91-11CF-8700-00AA0060263B")]
-[TypeLibType((short)4288)]
-[InterfaceType((short)2)]
+[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface Presentations : Collection, IEnumerable
 {
     [DispId(2005)]
@@ -152,8 +152,8 @@ public interface Presentations : Collection, IEnumerable
 /// Read TextRange only when Type is ppSelectionText; otherwise the host can raise an error.
 /// </summary>
 [Guid("91493454-5A91-11CF-8700-00AA0060263B")]
-[TypeLibType((short)4288)]
-[InterfaceType((short)2)]
+[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface Selection
 {
     [DispId(2010)]
@@ -163,8 +163,8 @@ public interface Selection
     PpSelectionType Type { [DispId(2007)] get; }
 }
 
-[InterfaceType(2)]
-[TypeLibType((short)4288)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 [Guid("91493457-5A91-11CF-8700-00AA0060263B")]
 [DefaultMember("Caption")]
 public interface DocumentWindow
@@ -177,7 +177,7 @@ public interface DocumentWindow
 /// CoClass lets "new Presentation()" compile against PresentationClass; the Guid matches
 /// _Presentation.
 /// </summary>
-[InterfaceType(2)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 [CoClass(typeof(PresentationClass))]
 [Guid("9149349D-5A91-11CF-8700-00AA0060263B")]
 public interface Presentation : _Presentation
@@ -190,8 +190,8 @@ public interface Presentation : _Presentation
 }
 
 [Guid("9149346A-5A91-11CF-8700-00AA0060263B")]
-[TypeLibType((short)4288)]
-[InterfaceType((short)2)]
+[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface _Slide
 {
     [DispId(2003)]
@@ -202,14 +202,14 @@ public interface _Slide
 /// CoClass lets "new Application()" compile against ApplicationClass; the Guid matches
 /// _Application.
 /// </summary>
-[InterfaceType(2)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 [CoClass(typeof(ApplicationClass))]
 [Guid("91493442-5A91-11CF-8700-00AA0060263B")]
 public interface Application : _Application
 {
 }
 
-[InterfaceType(2)]
+[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 [CoClass(typeof(SlideClass))]
 [Guid("9149346A-5A91-11CF-8700-00AA0060263B")]
 public interface Slide : _Slide
