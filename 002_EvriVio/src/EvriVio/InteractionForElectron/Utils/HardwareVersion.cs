@@ -22,8 +22,8 @@ namespace EvriVio.InteractionForElectron.Utils
             try
             {
                 ManagementObjectSearcher s = new ManagementObjectSearcher("Select * from Win32_DiskDrive");
-                ManagementObjectCollection сollection = s.Get();
-                foreach (ManagementObject wmi_HD in сollection)
+                ManagementObjectCollection collection = s.Get();
+                foreach (ManagementObject wmi_HD in collection)
                 {
                     // Only the first drive WMI returns is used; a null PNPDeviceID throws here and
                     // the catch turns it into "unknow".
@@ -140,29 +140,29 @@ namespace EvriVio.InteractionForElectron.Utils
         /// </summary>
         public static string GetUUID()
         {
-            string HDid = "";
+            string uuid = "";
             try
             {
                 ManagementObjectSearcher s = new ManagementObjectSearcher("select * from Win32_ComputerSystemProduct");
-                ManagementObjectCollection сollection = s.Get();
-                foreach (ManagementObject wmi_HD in сollection)
+                ManagementObjectCollection collection = s.Get();
+                foreach (ManagementObject product in collection)
                 {
-                    HDid = wmi_HD.Properties["UUID"].Value.ToString();
+                    uuid = product.Properties["UUID"].Value.ToString();
                     break;
                 }
                 // Anything that is not a 36-character GUID string counts as absent and returns
                 // empty.
-                if (HDid.Length != 36)
+                if (uuid.Length != 36)
                     return "";
                 // All-F and all-zero UUIDs are placeholders shared by many machines and would not
                 // tell them apart.
-                if (HDid.ToUpper() == "FFFFFFFF-FFFF-FFFF-FFFF-FFFFFFFFFFFF" || HDid == "00000000-0000-0000-0000-000000000000")
+                if (uuid.ToUpper() == "FFFFFFFF-FFFF-FFFF-FFFF-FFFFFFFFFFFF" || uuid == "00000000-0000-0000-0000-000000000000")
                     return "";
             }
             catch
             {
             }
-            return HDid;
+            return uuid;
         }
         
 

@@ -127,10 +127,8 @@ namespace EvriVio.InteractionForElectron.Utils
                     FileShare.None);
                 inUse = false;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string not = ex.ToString();
-                string re = not + ex.Message;
             }
             finally
             {
@@ -148,20 +146,20 @@ namespace EvriVio.InteractionForElectron.Utils
         /// </summary>
         public static void ClearFiles(DirectoryInfo directoryInfo, int maxcount)
         {
-            List<FileInfo> filess = directoryInfo.GetFiles().OrderByDescending(f => f.CreationTime).ToList();
-            if (filess.Count > maxcount)
+            List<FileInfo> files = directoryInfo.GetFiles().OrderByDescending(f => f.CreationTime).ToList();
+            if (files.Count > maxcount)
             {
 
                 // With 9 files, mid is 4 and indexes 8 down to 5 are deleted, leaving 5 files; with
                 // 10, mid is also 4 and indexes 9 down to 5 go. The survivors can still exceed
                 // maxcount.
-                int mid = (filess.Count - 1) / 2;
-                int start = filess.Count - 1;
+                int mid = (files.Count - 1) / 2;
+                int start = files.Count - 1;
                 while (start > mid)
                 {
                     try
                     {
-                        File.Delete(filess[start].FullName);
+                        File.Delete(files[start].FullName);
                     }
                     catch { }
                     start--;
