@@ -38,14 +38,14 @@ namespace EvriVio.InteractionForElectron.Intraction
                 var isChange = false;
                 // Works on the pickfirst set, which is the text the user had selected before this
                 // call; it may be null or empty.
-                var AutoCADSelectSet = _application.ActiveDocument.PickfirstSelectionSet;
-                if (AutoCADSelectSet != null)
+                var selectionSet = _application.ActiveDocument.PickfirstSelectionSet;
+                if (selectionSet != null)
                 {
-                    var num = AutoCADSelectSet.Count;
+                    var num = selectionSet.Count;
                     Log.i("_application.ActiveDocument.PickfirstSelectionSet.Count=" + num);
                     if (num > 0)
                     {
-                        var arrayList = new ArrayList();
+                        var mtextNodeArray = new ArrayList();
                         var textNodeArray = new ArrayList();
                         for (var i = 0; i < num; i++)
                         {
@@ -53,18 +53,16 @@ namespace EvriVio.InteractionForElectron.Intraction
                             {
                                 // Items are read one at a time; an entity that throws is logged
                                 // and skipped, so one bad item does not cancel the rest.
-                                var CASentity = _application.ActiveDocument.PickfirstSelectionSet.Item(i);
+                                var entity = _application.ActiveDocument.PickfirstSelectionSet.Item(i);
                                 // Only single-line and multiline text entities are collected; any
                                 // other selected entity is ignored.
-                                if (CASentity.EntityName.Equals("AcDbMText")) // 多行文本
+                                if (entity.EntityName.Equals("AcDbMText")) // 多行文本
                                 {
-                                    var basemtext = CASentity as IAcadMText;
-                                    arrayList.Add(basemtext);
+                                    mtextNodeArray.Add(entity as IAcadMText);
                                 }
-                                else if (CASentity.EntityName.Equals("AcDbText")) // 文本
+                                else if (entity.EntityName.Equals("AcDbText")) // 文本
                                 {
-                                    var basetext = CASentity as IAcadText;
-                                    textNodeArray.Add(basetext);
+                                    textNodeArray.Add(entity as IAcadText);
                                 }
                             }
                             catch (Exception exception)
@@ -72,7 +70,7 @@ namespace EvriVio.InteractionForElectron.Intraction
                                 Log.i("error" + exception);
                             }
                         }
-                        if (arrayList.Count > 0 || textNodeArray.Count > 0)
+                        if (mtextNodeArray.Count > 0 || textNodeArray.Count > 0)
                         {
                             var tmpFontName = fontname;
                             try
@@ -100,19 +98,19 @@ namespace EvriVio.InteractionForElectron.Intraction
                             // Set only after a style exists, so a selection with no text entities
                             // falls through to the "no text selected" message.
                             isChange = true;
-                            foreach (IAcadMText item2 in arrayList)
+                            foreach (IAcadMText mtext in mtextNodeArray)
                             {
                                 // Both the style and any inline font code are changed, because an
                                 // inline code would otherwise override the style's font.
-                                item2.StyleName = tmpFontName;
-                                item2.TextString = GetNewTextString(item2.TextString, tmpFontName);
-                                item2.Update();
+                                mtext.StyleName = tmpFontName;
+                                mtext.TextString = GetNewTextString(mtext.TextString, tmpFontName);
+                                mtext.Update();
                             }
-                            foreach (IAcadText item2 in textNodeArray)
+                            foreach (IAcadText text in textNodeArray)
                             {
-                                item2.StyleName = tmpFontName;
-                                item2.TextString = GetNewTextString(item2.TextString, tmpFontName);
-                                item2.Update();
+                                text.StyleName = tmpFontName;
+                                text.TextString = GetNewTextString(text.TextString, tmpFontName);
+                                text.Update();
                             }
                         }
                     }

@@ -19,13 +19,13 @@ namespace EvriVio.InteractionForElectron.Intraction
         /// </summary>
         public static string FontInteractionWithPowerPoint(bool wpsFirst, string fontname, string classname, string windowText)
         {
-            object objexcel = null;
+            object pptObj = null;
             try
             {
                 //获取PPT ActiveObject
                 try
                 {
-                    objexcel = Marshal.GetActiveObject(wpsFirst ? "KWPP.Application" : "Powerpoint.Application");
+                    pptObj = Marshal.GetActiveObject(wpsFirst ? "KWPP.Application" : "Powerpoint.Application");
                     Log.i("use  Powerpoint.Application");
                 }
                 catch (Exception e1)
@@ -34,7 +34,7 @@ namespace EvriVio.InteractionForElectron.Intraction
                     {
                         // Fallback to the other ProgID. If both lookups fail, both exceptions go
                         // into the returned message, so the caller can see why each one failed.
-                        objexcel = Marshal.GetActiveObject(wpsFirst ? "Powerpoint.Application" : "KWPP.Application");
+                        pptObj = Marshal.GetActiveObject(wpsFirst ? "Powerpoint.Application" : "KWPP.Application");
                         Log.i("use  KWPP.Application");
                     }
                     catch (Exception e2)
@@ -43,58 +43,58 @@ namespace EvriVio.InteractionForElectron.Intraction
                     }
                 }
 
-                Microsoft.Office.Interop.PowerPoint.Application objexcelapp;
+                Microsoft.Office.Interop.PowerPoint.Application pptApp;
                 try
                 {
                     // The cast can throw for an object from the other vendor. In that case the
                     // catch below drives the same steps through late binding instead.
-                    objexcelapp = (Microsoft.Office.Interop.PowerPoint.Application)objexcel;
+                    pptApp = (Microsoft.Office.Interop.PowerPoint.Application)pptObj;
                 }
-                catch (Exception ef)
+                catch (Exception)
                 {
-                    dynamic objexcelDynamic = objexcel;
-                    if (objexcelDynamic.ActiveWindow == null) { Marshal.ReleaseComObject(objexcel); return "Ppt-ActiveWindow空"; }
-                    if (objexcelDynamic.ActiveWindow.Selection == null)
+                    dynamic lateBoundApp = pptObj;
+                    if (lateBoundApp.ActiveWindow == null) { Marshal.ReleaseComObject(pptObj); return "Ppt-ActiveWindow空"; }
+                    if (lateBoundApp.ActiveWindow.Selection == null)
                     {
-                        Marshal.ReleaseComObject(objexcel);
+                        Marshal.ReleaseComObject(pptObj);
                         return "Ppt-Selection空";
                     }
-                    if (objexcelDynamic.ActiveWindow.Selection.TextRange == null) { Marshal.ReleaseComObject(objexcel); return "Ppt-TextRange空"; }
+                    if (lateBoundApp.ActiveWindow.Selection.TextRange == null) { Marshal.ReleaseComObject(pptObj); return "Ppt-TextRange空"; }
                     // The font stays dynamic, so the following property sets are late-bound too;
                     // the typed Font interface would fail the same way as the Application cast.
-                    dynamic textRangeFont = objexcelDynamic.ActiveWindow.Selection.TextRange.Font;
+                    dynamic textRangeFont = lateBoundApp.ActiveWindow.Selection.TextRange.Font;
                     textRangeFont.Name = fontname;
                     textRangeFont.NameAscii = fontname;
                     textRangeFont.NameFarEast = fontname;
                     // NameFarEast is read back after the writes to confirm the app accepted the
                     // font. A name it does not know can come back different, and that is reported
                     // as a failure.
-                    String nn = textRangeFont.NameFarEast;
+                    String lateBoundName = textRangeFont.NameFarEast;
                     // In this branch the object is released only after the last COM call on it.
                     // The comparison below uses the string that was already read.
-                    Marshal.ReleaseComObject(objexcelDynamic);
-                    if (nn != fontname) return "Ppt-换字不成功" + nn;
+                    Marshal.ReleaseComObject(lateBoundApp);
+                    if (lateBoundName != fontname) return "Ppt-换字不成功" + lateBoundName;
 
                     return "Ppt-Success";
                 }
                 // Each link of the chain is checked so the caller gets a status naming the missing
                 // piece, not an exception.
-                if (objexcelapp.ActiveWindow == null) { Marshal.ReleaseComObject(objexcel); return "Ppt-ActiveWindow空"; }
-                if (objexcelapp.ActiveWindow.Selection == null)
+                if (pptApp.ActiveWindow == null) { Marshal.ReleaseComObject(pptObj); return "Ppt-ActiveWindow空"; }
+                if (pptApp.ActiveWindow.Selection == null)
                 {
-                    Marshal.ReleaseComObject(objexcel);
+                    Marshal.ReleaseComObject(pptObj);
                     return "Ppt-Selection空";
                 }
-                if (objexcelapp.ActiveWindow.Selection.TextRange == null) { Marshal.ReleaseComObject(objexcel); return "Ppt-TextRange空"; }
-                var textRangeFont2 = objexcelapp.ActiveWindow.Selection.TextRange.Font;
+                if (pptApp.ActiveWindow.Selection.TextRange == null) { Marshal.ReleaseComObject(pptObj); return "Ppt-TextRange空"; }
+                var textRangeFont2 = pptApp.ActiveWindow.Selection.TextRange.Font;
                 // Name, NameAscii and NameFarEast are all set so both Latin and East Asian
                 // characters in the selection take the new font.
                 textRangeFont2.Name = fontname;
                 textRangeFont2.NameAscii = fontname;
                 textRangeFont2.NameFarEast = fontname;
-                String nn2 = textRangeFont2.NameFarEast;
-                Marshal.ReleaseComObject(objexcel);
-                if (nn2 != fontname) return "Ppt-换字不成功" + nn2;
+                String typedName = textRangeFont2.NameFarEast;
+                Marshal.ReleaseComObject(pptObj);
+                if (typedName != fontname) return "Ppt-换字不成功" + typedName;
 
                 return "Ppt-Success";
             }
@@ -104,7 +104,7 @@ namespace EvriVio.InteractionForElectron.Intraction
                 {
                     // Release is itself wrapped in a try so that a failure here cannot replace the
                     // original error in the returned message.
-                    if (objexcel != null) Marshal.ReleaseComObject(objexcel);
+                    if (pptObj != null) Marshal.ReleaseComObject(pptObj);
                 }
                 catch
                 {
@@ -148,12 +148,12 @@ namespace EvriVio.InteractionForElectron.Intraction
                         if (presentations != null && presentations.Count > 0)
                         {
                             Log.i("replaceDocFonts   4");
-                            foreach (var p in presentations)
+                            foreach (Microsoft.Office.Interop.PowerPoint.Presentation p in presentations)
                             {
                                 // Rebuilds the full path from Path and Name. A separator is added
                                 // only when Path lacks one, e.g. "C:\" + "a.pptx" gives
                                 // "C:\a.pptx" and "C:\docs" + "a.pptx" gives "C:\docs\a.pptx".
-                                var openedFilePath = ((Microsoft.Office.Interop.PowerPoint.Presentation)p).Path + (((Microsoft.Office.Interop.PowerPoint.Presentation)p).Path.EndsWith("\\") ? "" : "\\") + ((Microsoft.Office.Interop.PowerPoint.Presentation)p).Name;
+                                var openedFilePath = p.Path + (p.Path.EndsWith("\\") ? "" : "\\") + p.Name;
                                 Log.i("get ppt opened filePath=" + openedFilePath);
                                 // The match ignores case, so "C:\Docs\A.pptx" matches
                                 // "c:\docs\a.pptx". A file that is already open is edited in place
@@ -161,7 +161,7 @@ namespace EvriVio.InteractionForElectron.Intraction
                                 if (openedFilePath.ToLower().Equals(filePath.ToLower()))
                                 {
                                     Log.i("找到文档已经打开");
-                                    curPresentation = (Microsoft.Office.Interop.PowerPoint.Presentation)p;
+                                    curPresentation = p;
                                     break;
                                 }
                             }
@@ -359,9 +359,9 @@ namespace EvriVio.InteractionForElectron.Intraction
                         if (presentations != null && presentations.Count > 0)
                         {
                             Log.i("getAppName   4");
-                            foreach (var p in presentations)
+                            foreach (Microsoft.Office.Interop.PowerPoint.Presentation p in presentations)
                             {
-                                var openedFilePath = ((Microsoft.Office.Interop.PowerPoint.Presentation)p).Path + (((Microsoft.Office.Interop.PowerPoint.Presentation)p).Path.EndsWith("\\") ? "" : "\\") + ((Microsoft.Office.Interop.PowerPoint.Presentation)p).Name;
+                                var openedFilePath = p.Path + (p.Path.EndsWith("\\") ? "" : "\\") + p.Name;
                                 Log.i("getAppName get ppt opened filePath=" + openedFilePath);
                                 if (openedFilePath.ToLower().Equals(filePath.ToLower()))
                                 {
@@ -393,9 +393,9 @@ namespace EvriVio.InteractionForElectron.Intraction
                         if (presentations != null && presentations.Count > 0)
                         {
                             Log.i("getAppName   b-4");
-                            foreach (var p in presentations)
+                            foreach (Microsoft.Office.Interop.PowerPoint.Presentation p in presentations)
                             {
-                                var openedFilePath = ((Microsoft.Office.Interop.PowerPoint.Presentation)p).Path + (((Microsoft.Office.Interop.PowerPoint.Presentation)p).Path.EndsWith("\\") ? "" : "\\") + ((Microsoft.Office.Interop.PowerPoint.Presentation)p).Name;
+                                var openedFilePath = p.Path + (p.Path.EndsWith("\\") ? "" : "\\") + p.Name;
                                 Log.i("getAppName b get ppt opened filePath=" + openedFilePath);
                                 if (openedFilePath.ToLower().Equals(filePath.ToLower()))
                                 {

@@ -77,9 +77,9 @@ namespace EvriVio.InteractionForElectron.Intraction
                     return "Word-SelectionFont空";
                 }
                 realWordApp.Selection.Font.Name = fontname;
-                string tmpFontName11 = realWordApp.Selection.Font.Name;
+                string typedFontName = realWordApp.Selection.Font.Name;
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(realWordApp);
-                if (tmpFontName11 != fontname) return "Word-换字不成功" + tmpFontName11;
+                if (typedFontName != fontname) return "Word-换字不成功" + typedFontName;
                 return "Word-Success";
             }
             catch (Exception exp)
