@@ -139,7 +139,7 @@ namespace EvriVio.InteractionForElectron.Intraction
             {
                 //首先用vbs脚本尝试
                
-                EvriVio.InteractionForElectron.Intraction.IdInteraction.RunVBScript(fontName, fontSubFamily, fontNameId);
+                RunVBScript(fontName, fontSubFamily, fontNameId);
                 Log.i("FontInteractionWithId----------------------------------end");
                 return "Id-Success,脚本";
             }
@@ -148,7 +148,7 @@ namespace EvriVio.InteractionForElectron.Intraction
                 Log.i("FontInteractionWithId e=" + ex.ToString());
                 try
                 {
-                    EvriVio.InteractionForElectron.Intraction.IdInteraction.RunJsScriptByCOM(fontName, fontSubFamily, fontNameId);
+                    RunJsScriptByCOM(fontName, fontSubFamily, fontNameId);
                     Log.i("FontInteractionWithId----------------------------------end");
                     return "Id-Success, COM";
                 }
@@ -176,18 +176,18 @@ namespace EvriVio.InteractionForElectron.Intraction
             names.Add(fontName);
             if (!string.IsNullOrEmpty(fontSubFamily) && !(fontSubFamily.Equals("regular", StringComparison.OrdinalIgnoreCase)))
             {
-                string temp=fontName + " " + fontSubFamily;
+                string name=fontName + " " + fontSubFamily;
               
-                for (int index = temp.Length - 1; index >= 0; index--)
+                for (int index = name.Length - 1; index >= 0; index--)
                 {
                    
-                    if (temp[index] == ' ')
+                    if (name[index] == ' ')
                     {
 
-                        string name3 = temp.Substring(0, index) + "\t" + temp.Substring(index + 1);
+                        string tabbedName = name.Substring(0, index) + "\t" + name.Substring(index + 1);
 
-                        names.Add(name3);
-                        Log.i("尝试：" + name3);
+                        names.Add(tabbedName);
+                        Log.i("尝试：" + tabbedName);
                     }
 
                 }
@@ -198,10 +198,10 @@ namespace EvriVio.InteractionForElectron.Intraction
                 if (fontName[index] == ' ')
                 {
 
-                    string name3 = fontName.Substring(0, index) + "\t" + fontName.Substring(index + 1);
+                    string tabbedName = fontName.Substring(0, index) + "\t" + fontName.Substring(index + 1);
 
-                    names.Add(name3);
-                    Log.i("尝试：" + name3);
+                    names.Add(tabbedName);
+                    Log.i("尝试：" + tabbedName);
                 }
 
             }
@@ -211,10 +211,10 @@ namespace EvriVio.InteractionForElectron.Intraction
                 if (fontName[index] == ' ')
                 {
                     
-                    string name2 = fontName.Substring(0, index) + "\t" + fontName.Substring(index + 1);
+                    string tabbedName = fontName.Substring(0, index) + "\t" + fontName.Substring(index + 1);
            
-                    names.Add(name2);
-                    Log.i("尝试：" +name2);
+                    names.Add(tabbedName);
+                    Log.i("尝试：" +tabbedName);
                 }
                   
             }
@@ -228,10 +228,10 @@ namespace EvriVio.InteractionForElectron.Intraction
                     if (fontName[index] == ' ')
                     {
 
-                        string name2 = fontName.Substring(0, index) + "\t" + fontName.Substring(index + 1);
+                        string tabbedName = fontName.Substring(0, index) + "\t" + fontName.Substring(index + 1);
 
-                        names.Add(name2);
-                        Log.i("尝试：" + name2);
+                        names.Add(tabbedName);
+                        Log.i("尝试：" + tabbedName);
                     }
 
                 }
@@ -328,10 +328,10 @@ namespace EvriVio.InteractionForElectron.Intraction
                     if (name[index] == ' ')
                     {
 
-                        string name3 = name.Substring(0, index) + "\t" + name.Substring(index + 1);
+                        string tabbedName = name.Substring(0, index) + "\t" + name.Substring(index + 1);
 
-                        names.Add(name3);
-                        Log.i("尝试：" + name3);
+                        names.Add(tabbedName);
+                        Log.i("尝试：" + tabbedName);
                     }
 
                 }
@@ -342,10 +342,10 @@ namespace EvriVio.InteractionForElectron.Intraction
                 if (fontName[index] == ' ')
                 {
 
-                    string name2 = fontName.Substring(0, index) + "\t" + fontName.Substring(index + 1);
+                    string tabbedName = fontName.Substring(0, index) + "\t" + fontName.Substring(index + 1);
 
-                    names.Add(name2);
-                    Log.i("尝试：" + name2);
+                    names.Add(tabbedName);
+                    Log.i("尝试：" + tabbedName);
                 }
 
             }
@@ -413,7 +413,7 @@ namespace EvriVio.InteractionForElectron.Intraction
             {
                 File.Delete(vbPath);
             }
-            catch (Exception ex3)
+            catch (Exception)
             {
 
             }
@@ -438,7 +438,7 @@ namespace EvriVio.InteractionForElectron.Intraction
                     File.Delete(vbPath);
                     Log.i("RunVBScript vbs deleted");
                 }
-                catch (Exception ex5)
+                catch (Exception)
                 {
 
                 }
@@ -465,7 +465,7 @@ namespace EvriVio.InteractionForElectron.Intraction
             {
                 File.Delete(jsPath);
             }
-            catch (Exception ex2)
+            catch (Exception)
             {
                 
                 
@@ -487,7 +487,7 @@ namespace EvriVio.InteractionForElectron.Intraction
             cont += "Else" + "\r\n";
             // jsPath is quoted without escaping, so a path containing a double quote would break
             // this VBScript line.
-            cont += "d.DoScript \"" + jsPath + "\", 1246973031" + "\r\n";
+            cont += "d.DoScript \"" + jsPath + "\", " + (int)InDesign.idScriptLanguage.idJavascript + "\r\n";
             cont += "End If";
 
             string vbPath = Path.Combine(LocalTemp.GetToolPath(), "idvb.vbs");
@@ -496,7 +496,7 @@ namespace EvriVio.InteractionForElectron.Intraction
             {
                 File.Delete(vbPath);
             }
-            catch (Exception ex3)
+            catch (Exception)
             {
 
             }
@@ -518,7 +518,7 @@ namespace EvriVio.InteractionForElectron.Intraction
                     File.Delete(vbPath);
                     Log.i("RunJsScriptByVB vbs deleted");
                 }
-                catch (Exception ex5)
+                catch (Exception)
                 {
                     
                 }
