@@ -16,9 +16,9 @@ namespace EvriVio.FontInstaller.Service
         /// </summary>
         /// <param name="url"></param>
         /// <returns></returns>
-        public static JsonRoot httpPost(HttpURL url, int retryTimtes = 1)
+        public static JsonRoot httpPost(HttpURL url, int retryTimes = 1)
         {
-            return Retry(Post, url, retryTimtes);
+            return Retry(Post, url, retryTimes);
         }
 
         /// <summary>
@@ -31,13 +31,13 @@ namespace EvriVio.FontInstaller.Service
         static JsonRoot Retry(Func<HttpURL, JsonRoot> fun, HttpURL url, int retryTimes)
         {
             JsonRoot result = new JsonRoot();
-            bool retryable = false;
-            for (int retryCount = 0; retryCount < retryTimes && !retryable; retryCount++)
+            bool succeeded = false;
+            for (int retryCount = 0; retryCount < retryTimes && !succeeded; retryCount++)
             {
                 try
                 {
                     result = fun(url);
-                    retryable = true;
+                    succeeded = true;
                 }
                 catch (Exception ex)
                 {
@@ -80,15 +80,15 @@ namespace EvriVio.FontInstaller.Service
 
             byte[] bytes = Encoding.UTF8.GetBytes(parameter);
 
-            using (Stream stream1 = request.GetRequestStream())
+            using (Stream requestStream = request.GetRequestStream())
             {
-                stream1.Write(bytes, 0, bytes.Length);
+                requestStream.Write(bytes, 0, bytes.Length);
                 using (var response = request.GetResponse() as HttpWebResponse)
                 {
-                    using (Stream stream2 = response.GetResponseStream())
+                    using (Stream responseStream = response.GetResponseStream())
                     {
-                        stream2.ReadTimeout = 30000;
-                        using (var reader = new StreamReader(stream2, Encoding.UTF8))
+                        responseStream.ReadTimeout = 30000;
+                        using (var reader = new StreamReader(responseStream, Encoding.UTF8))
                         {
                             var result = reader.ReadToEnd();
                             response.Close();

@@ -19,7 +19,7 @@ namespace EvriVio.FontInstaller.Service
         internal static string mac = "";//机器唯一编码
         internal static string ServerIP = "";
         internal static string sysVersion = "";
-        static readonly string secret1 = "<SIGNING_SECRET>";
+        static readonly string signingSecret = "<SIGNING_SECRET>";
         static string localVersion = "";
         static string sourceType = "zentelin";
 
@@ -48,12 +48,12 @@ namespace EvriVio.FontInstaller.Service
             BaseUrl = AppPackageConfig.GetAppInterfaceUrl();
         }
 
-        private static string AddScrect(string jsonString, string guid)
+        private static string AddSecret(string jsonString, string guid)
         {
             jsonString = AddOtherSystemInfo(jsonString, guid);
             var dictionaryPair = JsonConvert.DeserializeObject<Dictionary<string, string>>(jsonString);
 
-            string chu = "";
+            string unencoded = "";
             dictionaryPair = dictionaryPair.OrderBy(o => o.Key, StringComparer.Ordinal).ToDictionary(p => p.Key, q => q.Value);
 
             string result = "";//需要签名
@@ -61,12 +61,12 @@ namespace EvriVio.FontInstaller.Service
             foreach (var temp in dictionaryPair)
             {
                 result += "&" + temp.Key + "=" + HttpUtility.UrlEncode(temp.Value, Encoding.UTF8);
-                chu += "&" + temp.Key + "=" + temp.Value;
+                unencoded += "&" + temp.Key + "=" + temp.Value;
             }
 
-            string secret2 = Encrypt.CreateMD5UniqueID(Encrypt.CreateMD5UniqueID(chu.Trim('&')) + secret1);
+            string signature = Encrypt.CreateMD5UniqueID(Encrypt.CreateMD5UniqueID(unencoded.Trim('&')) + signingSecret);
 
-            result = result + "&secret=" + secret2;
+            result = result + "&secret=" + signature;
 
             return result.Trim('&');
         }
@@ -113,7 +113,7 @@ namespace EvriVio.FontInstaller.Service
         private static void HttpArrangement(HttpURL http)
         {
             var guid = Guid.NewGuid().ToString();
-            http.Parameters = AddScrect(http.Parameters, guid);
+            http.Parameters = AddSecret(http.Parameters, guid);
             http.Url = http.Url + "?guid=" + guid;
         }
 

@@ -147,10 +147,10 @@ namespace EvriVio.InteractionForElectron
         {
 
             System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-            byte[] t1 = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes((string)input));
-            string t2 = EvriVio.InteractionForElectron.Utils.Encrypt.ToHexString(t1) + "SALT_PLACEHOLDER";
-            byte[] t3 = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(t2));
-            return EvriVio.InteractionForElectron.Utils.Encrypt.ToHexString(t3);
+            byte[] passwordHash = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes((string)input));
+            string saltedHex = EvriVio.InteractionForElectron.Utils.Encrypt.ToHexString(passwordHash) + "SALT_PLACEHOLDER";
+            byte[] saltedHash = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(saltedHex));
+            return EvriVio.InteractionForElectron.Utils.Encrypt.ToHexString(saltedHash);
         }
 
         /// <summary>
