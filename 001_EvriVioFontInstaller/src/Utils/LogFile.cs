@@ -29,8 +29,7 @@ namespace EvriVio.FontInstaller.Utils
 
         public static string GetLogFilePath(LogType logType)
         {
-            // The file name is the enum member name, e.g. a LogType value Install gives
-            // Log\Install.xml.
+            // The file name is the enum member name, e.g. LogType.Error gives Log\Error.xml.
             string path = Path.Combine(GetLogPath(), logType.ToString() + ".xml");
             // Only a missing file is seeded with an empty LogRoot and UTF-8 declaration; an
             // existing file is returned unchanged.
